@@ -27,7 +27,7 @@ internal class Launcher
 
             // Forward arguments in exact order
             foreach (var arg in args)
-                psi.Arguments += (psi.Arguments == null ? "" : " ") + "\"" + arg.Replace("\\", "\\\\").Replace("\"", "\\\"") + "\"";
+                psi.ArgumentList.Add(arg);
 
             // Main returns right after the start and does not wait for the server to exit.
             Process.Start(psi);
