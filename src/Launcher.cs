@@ -32,6 +32,10 @@ internal class Launcher
             // Main returns right after the start and does not wait for the server to exit.
             Process.Start(psi);
         }
-        catch { }
+        catch (Exception e)
+        {
+            Console.Error.WriteLine(e.Message);
+            Environment.ExitCode = 1;
+        }
     }
 }
